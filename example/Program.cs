@@ -13,7 +13,7 @@ public class Program
 	
 	public void Print(object sender, object e)
 	{
-		Console.WriteLine(this.name + " " + string.Join(" ", e.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => f.Name + "=" + f.GetValue(e))));
+		Console.WriteLine(this.name + string.Concat(e.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => " " + f.Name + "=" + f.GetValue(e))));
 	}
 	
 	public static void Main(string[] args)
